@@ -12,6 +12,7 @@ Show(new ReadingPolicyDatabase(), d => d.AllReadingPolicies);
 
 void Show<D, T>(D database, Func<D, List<T>> read) where T : Policy, new()
 {
-    foreach (var label in args) read(database).Add(new T { label = label });
+    var list = read(database);
+    foreach (var label in args) list.Add(new T { label = label });
     Console.WriteLine(typeof(T).Name + ": " + string.Join(", ", read(database).Select(p => p.label)));
 }
